@@ -610,6 +610,11 @@ namespace TheWriteStuff
 
 			d1 = true;
 
+			// Scores the lower-case box with the "l" argument and writes the result to the
+			// console.
+			int attempt = comp.eval(lower_panel, "l");
+			System.Console.Write(attempt);
+
 			// if both panels are "done," either advance letter or test is complete
 			if(test && d1 && d2)
 			{
@@ -620,10 +625,6 @@ namespace TheWriteStuff
 				else
 					advance_n_letters(1);
 			}
-			// Scores the lower-case box with the "l" argument and writes the result to the
-			// console.
-			int attempt = comp.eval(lower_panel, "l");
-			System.Console.Write(attempt);
 		}
 
 		private void done2_Click(object sender, System.EventArgs e)
