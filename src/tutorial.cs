@@ -545,9 +545,9 @@ namespace TheWriteStuff
 			title.Show();
 
 			// display letter demos and set them
-			letterDemo1.BackgroundImage = Image.FromFile(Application.StartupPath + "/letters/lettera.jpg");
+			letterDemo1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/letters/lettera.jpg");
 			letterDemo1.Show();
-			letterDemo2.BackgroundImage = Image.FromFile(Application.StartupPath + "/letters/letterAc.jpg");
+			letterDemo2.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/letters/letterAc.jpg");
 			letterDemo2.Show();
 
 			// clear values
@@ -711,8 +711,8 @@ namespace TheWriteStuff
 
 			}
 
-			letterDemo1.BackgroundImage = Image.FromFile(Application.StartupPath + "/letters/letter" +  alpha_char + ".jpg");
-			letterDemo2.BackgroundImage = Image.FromFile(Application.StartupPath + "/letters/letter" +  alpha_char.ToUpper() + "c.jpg");
+			letterDemo1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/letters/letter" +  alpha_char + ".jpg");
+			letterDemo2.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/letters/letter" +  alpha_char.ToUpper() + "c.jpg");
 
 			
 
