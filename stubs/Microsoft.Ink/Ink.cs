@@ -65,7 +65,6 @@ namespace Microsoft.Ink
 		{
 			if (current == null)
 				return;
-			add_packet(e.Location);
 			Ink.Strokes.list.Add(current);
 			current = null;
 			control.Invalidate();
@@ -91,7 +90,7 @@ namespace Microsoft.Ink
 
 		private static Point to_pixels(Graphics g, Point ink)
 		{
-			return new Point((int)(ink.X * g.DpiX / 2540), (int)(ink.Y * g.DpiY / 2540));
+			return new Point((int)Math.Round(ink.X * g.DpiX / 2540), (int)Math.Round(ink.Y * g.DpiY / 2540));
 		}
 	}
 
