@@ -11,7 +11,6 @@ namespace TheWriteStuff
 		[STAThread]
 		static void Main()
 		{
-			Application.EnableVisualStyles();
 			new Form1().Show();
 			// Runs until the last window closes (Form1.form_closed).
 			Application.Run();
