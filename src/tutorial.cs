@@ -790,9 +790,11 @@ namespace TheWriteStuff
 			this.Refresh();
 		}
 
-		// indicates end of real test
+		// indicates end of practice or real test
 		private void test_complete()
 		{
+			// Only the real test locks the tutorial, so locked tells which test was completed.
+			bool real_test = locked;
 			locked = false;
 			current_letter.Hide();
 			clear_writing();
@@ -807,7 +809,7 @@ namespace TheWriteStuff
 			upper_case_label.Text = "Upper Case";
 			lowercase_only.Show();
 			uppercase_only.Show();
-			title.Text = "You have completed the practice test!";
+			title.Text = real_test ? "You have completed the real test!" : "You have completed the practice test!";
 		}
 
 		private void lowercase_only_CheckedChanged(object sender, System.EventArgs e)

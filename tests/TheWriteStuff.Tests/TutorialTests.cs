@@ -197,7 +197,7 @@ namespace TheWriteStuff.Tests
 				click(form, "done2");
 				console_of(() => click(form, "done1"));
 			}
-			Assert.Equal("You have completed the practice test!", text("title"));
+			Assert.Equal("You have completed the real test!", text("title"));
 			Assert.False(shown("current_letter") || shown("lower_case_block"));
 			Assert.True(shown("lowercase_only") && shown("uppercase_only"));
 			click(form, "tutorial_start");
