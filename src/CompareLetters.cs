@@ -354,7 +354,7 @@ namespace TheWriteStuff
 					continue;
 				if ((min_slope < 0) && Double.IsNegativeInfinity(slope))
 					continue;
-				if (slope < min_slope)
+				if (Double.IsNaN(slope) || slope < min_slope)
 					return false;
 				if (slope > max_slope)
 					return false;
