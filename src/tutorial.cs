@@ -113,6 +113,9 @@ namespace TheWriteStuff
 		{
 			if( disposing )
 			{
+				// Releases both ink collectors made in the constructor.
+				lower_panel.Dispose();
+				upper_panel.Dispose();
 				if (components != null) 
 				{
 					components.Dispose();

@@ -21,7 +21,7 @@ namespace Microsoft.Ink
 
 	public delegate void InkCollectorStrokeEventHandler(object sender, InkCollectorStrokeEventArgs e);
 
-	public class InkCollector
+	public class InkCollector : IDisposable
 	{
 		// A mouse has no pressure: every packet gets this value (0 to 255).
 		public static int MousePressure = 128;
@@ -43,6 +43,15 @@ namespace Microsoft.Ink
 			control.MouseMove += new MouseEventHandler(mouse_move);
 			control.MouseUp += new MouseEventHandler(mouse_up);
 			control.Paint += new PaintEventHandler(paint);
+		}
+
+		// Lets go of the control: its mouse and paint events no longer reach this collector.
+		public void Dispose()
+		{
+			control.MouseDown -= new MouseEventHandler(mouse_down);
+			control.MouseMove -= new MouseEventHandler(mouse_move);
+			control.MouseUp -= new MouseEventHandler(mouse_up);
+			control.Paint -= new PaintEventHandler(paint);
 		}
 
 		private void mouse_down(object sender, MouseEventArgs e)
