@@ -40,6 +40,9 @@ namespace TheWriteStuff
 			int retN;
 			string[] returnAngle = new string[10];
 				
+			// With no stroke there is no start point: -1, as from get_segments.
+			if (s.Count == 0)
+				return -1;
 			Stroke stroke = s.Ink.Strokes[0];
 
 			Point[] p = stroke.GetPoints();
@@ -92,6 +95,9 @@ namespace TheWriteStuff
 		public int eval(InkCollector c, string evalLetter)
 		{
 			Strokes mystrokes = c.Ink.Strokes;
+			// An empty box has no packets, so it scores as too few packets do: -1.
+			if (mystrokes.Count == 0)
+				return -1;
 			Stroke s = mystrokes.Ink.Strokes[0];
 			if (evalLetter.Equals("l"))
 			{

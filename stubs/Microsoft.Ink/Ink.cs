@@ -128,6 +128,11 @@ namespace Microsoft.Ink
 			Ink = ink;
 		}
 
+		public int Count
+		{
+			get { return list.Count; }
+		}
+
 		public Stroke this[int index]
 		{
 			get { return list[index]; }

@@ -41,6 +41,7 @@ namespace TheWriteStuff.Tests
 		[Fact]
 		public void l_fails_without_start_point_below_baseline_and_when_short()
 		{
+			Assert.Equal(-1, comp.l(new InkCollector(new Panel()).Ink.Strokes));
 			Assert.Equal(-1, comp.l(collect(walk(new Point(100, 100), new Size(10, 10), new Size(10, 10), new Size(10, 10))).Ink.Strokes));
 			Assert.Equal(-2, comp.l(collect(walk(new Point(100, 300), new Size(10, -10), new Size(10, -10))).Ink.Strokes));
 			Assert.Equal(-3, comp.l(collect(walk(new Point(100, 268), new Size(3, -3), new Size(3, -3), new Size(3, 10), new Size(3, 10))).Ink.Strokes));

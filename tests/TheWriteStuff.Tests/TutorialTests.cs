@@ -156,6 +156,7 @@ namespace TheWriteStuff.Tests
 		public void done_on_lower_box_writes_the_pressure_result()
 		{
 			click(form, "tutorial_start");
+			Assert.Equal("-1", console_of(() => click(form, "done1")));
 			write("lower_case_block");
 			Assert.Equal("-1", console_of(() => click(form, "done1")));
 		}
