@@ -11,7 +11,7 @@ namespace TheWriteStuff
 {
 	public class tutorial : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button exit_button;
 		private System.Windows.Forms.Button tutorial_start;
 		private System.Windows.Forms.PictureBox tutorial_home;
 
@@ -133,7 +133,7 @@ namespace TheWriteStuff
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(tutorial));
-			this.button1 = new System.Windows.Forms.Button();
+			this.exit_button = new System.Windows.Forms.Button();
 			this.tutorial_start = new System.Windows.Forms.Button();
 			this.tutorial_home = new System.Windows.Forms.PictureBox();
 			this.current_letter = new System.Windows.Forms.Label();
@@ -165,16 +165,16 @@ namespace TheWriteStuff
 			((System.ComponentModel.ISupportInitialize)(this.letterDemo2)).BeginInit();
 			this.SuspendLayout();
 			// 
-			// button1
+			// exit_button
 			// 
-			this.button1.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.button1.Location = new System.Drawing.Point(758, 544);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(158, 84);
-			this.button1.TabIndex = 0;
-			this.button1.Text = "Exit Tutorial";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.exit_button.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.exit_button.Location = new System.Drawing.Point(758, 544);
+			this.exit_button.Name = "exit_button";
+			this.exit_button.Size = new System.Drawing.Size(158, 84);
+			this.exit_button.TabIndex = 0;
+			this.exit_button.Text = "Exit Tutorial";
+			this.exit_button.UseVisualStyleBackColor = true;
+			this.exit_button.Click += new System.EventHandler(this.exit_button_Click);
 			// 
 			// tutorial_start
 			// 
@@ -504,7 +504,7 @@ namespace TheWriteStuff
 			this.Controls.Add(this.current_letter);
 			this.Controls.Add(this.tutorial_home);
 			this.Controls.Add(this.tutorial_start);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.exit_button);
 			this.Name = "tutorial";
 			this.Text = "tutorial";
 			((System.ComponentModel.ISupportInitialize)(this.tutorial_home)).EndInit();
@@ -523,7 +523,7 @@ namespace TheWriteStuff
 		{
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void exit_button_Click(object sender, System.EventArgs e)
 		{
 			// The main form is shown before this one closes.
 			Form1 form = new Form1();

@@ -228,7 +228,7 @@ namespace TheWriteStuff.Tests
 		[Fact]
 		public void exit_tutorial_shows_form1_and_closes()
 		{
-			click(form, "button1");
+			click(form, "exit_button");
 			Assert.True(form.IsDisposed);
 			Form1 main = Application.OpenForms.OfType<Form1>().Single();
 			Assert.True(main.Visible);
