@@ -141,8 +141,8 @@ namespace TheWriteStuff
 				// before any slope test.
 				if ((array[i].Y) - bottom_line > 350)
 				{
-					int asdf = (array[i].Y) - bottom_line;
-					Console.Write("{0} = {1} - {2}\n", Convert.ToString(asdf), array[i].Y, bottom_line);
+					int below_bottom_line = (array[i].Y) - bottom_line;
+					Console.Write("{0} = {1} - {2}\n", Convert.ToString(below_bottom_line), array[i].Y, bottom_line);
 					return -2; 
 				}
 
