@@ -77,12 +77,12 @@ namespace TheWriteStuff
 			lower_panel.Enabled = true;
 			// Both collectors share this array, so each records X, Y and pen pressure for every
 			// packet.
-			Guid[] ar = new Guid[3];
-			ar[0] = Microsoft.Ink.PacketProperty.X;
-			ar[1] = Microsoft.Ink.PacketProperty.Y;
-			ar[2] = Microsoft.Ink.PacketProperty.NormalPressure;
+			Guid[] packet_description = new Guid[3];
+			packet_description[0] = Microsoft.Ink.PacketProperty.X;
+			packet_description[1] = Microsoft.Ink.PacketProperty.Y;
+			packet_description[2] = Microsoft.Ink.PacketProperty.NormalPressure;
 			// set up packet data
-			lower_panel.DesiredPacketDescription = ar;
+			lower_panel.DesiredPacketDescription = packet_description;
 
 
 			upper_panel = new Microsoft.Ink.InkCollector(upper_case_block);
@@ -90,7 +90,7 @@ namespace TheWriteStuff
 			upper_panel.Stroke += new Microsoft.Ink.InkCollectorStrokeEventHandler(letter_Stroke);
 			upper_panel.Enabled = true;
 			// set up packet data
-			upper_panel.DesiredPacketDescription = ar;
+			upper_panel.DesiredPacketDescription = packet_description;
 			
 			
 			current_num = 0;
