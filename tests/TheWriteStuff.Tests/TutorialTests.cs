@@ -12,7 +12,7 @@ using Xunit;
 
 namespace TheWriteStuff.Tests
 {
-	// The program's jobs, through Form1 and the tutorial as a user drives them.
+	// Form1 and the tutorial, driven as a user drives them.
 	public class TutorialTests : IDisposable
 	{
 		private tutorial form;
